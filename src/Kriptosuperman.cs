@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// The first call starts a 3-second win timer, but failure is scheduled unconditionally at 6
+/// seconds.
+/// </summary>
+public class Kriptosuperman : MonoBehaviour
+{
+    /// <summary>
+    /// Static and never reset, so only the first call in the process starts the win timer.
+    /// </summary>
+    static int contagem = 0;
+
+    void Start()
+    {
+        Invoke("tempoderrota", 6f);
+        Invoke("morreu", 5.5f);
+    }
+
+    public void confereOrdem(int ordem)
+    {
+        contagem++;
+        if (contagem == 1)
+        {
+
+            Invoke("tempovitoria", 3f);
+
+        }
+
+    }
+
+    void tempovitoria()
+    {
+        GameQuizManager.instance.GoSuccess();
+    }
+
+    void tempoderrota()
+    {
+        GameQuizManager.instance.GoFail();
+    }
+
+
+}

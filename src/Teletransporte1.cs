@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Moves this UI element to a fixed local position when clicked.
+/// </summary>
+public class Teletransporte1 : MonoBehaviour
+{
+    private float rx;
+    private float ry;
+
+    public void OnClick()
+    {
+        rx = 100;
+        ry = 83;
+        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Moves this UI element to a fixed local position when clicked.
+/// </summary>
+public class Teletransporte2 : MonoBehaviour
+{
+    private float rx;
+    private float ry;
+
+    public void OnClick()
+    {
+        rx = 79;
+        ry = 84;
+        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+    }
+}
