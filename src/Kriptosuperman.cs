@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The first call starts a 3-second win timer, but failure is scheduled unconditionally at 6
-/// seconds.
+/// The first call starts a 3-second win timer and stops the failure due at 6 seconds.
 /// </summary>
 public class Kriptosuperman : MonoBehaviour
 {
@@ -10,6 +9,7 @@ public class Kriptosuperman : MonoBehaviour
     /// Static and never reset, so only the first call in the process starts the win timer.
     /// </summary>
     static int contagem = 0;
+    bool ganhou = false;
 
     void Start()
     {
@@ -22,7 +22,7 @@ public class Kriptosuperman : MonoBehaviour
         contagem++;
         if (contagem == 1)
         {
-
+            ganhou = true;
             Invoke("tempovitoria", 3f);
 
         }
@@ -36,7 +36,11 @@ public class Kriptosuperman : MonoBehaviour
 
     void tempoderrota()
     {
-        GameQuizManager.instance.GoFail();
+        // The flag stops the timeout from failing after a win.
+        if (ganhou == false)
+        {
+            GameQuizManager.instance.GoFail();
+        }
     }
 
 
