@@ -22,6 +22,7 @@ public class Kriptosuperman : MonoBehaviour
         contagem++;
         if (contagem == 1)
         {
+
             ganhou = true;
             Invoke("tempovitoria", 3f);
 
