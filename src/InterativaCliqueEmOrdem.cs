@@ -26,7 +26,7 @@ public class InterativaCliqueEmOrdem : MonoBehaviour {
 		// The right tap before the last one just waits for the next.
 		if (contagem == ordem && contagem < numItens) {
 			//nada
-		} else if(contagem == numItens){
+		} else if(contagem == numItens && ordem == numItens){
 
 			//sinaliza o analytics como sucesso
 			if(PlayerPrefs.GetInt (gameObject.name, 0) < 1){

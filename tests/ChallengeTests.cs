@@ -43,6 +43,11 @@ public class ChallengeTests : Cena
         c.confereOrdem(3);
         Erro();
         Assert.Equal(new object[] { 3, 2 }, new[] { Dado(0, "Option selected"), Dado(0, "Option order") });
+        foreach (var i in new[] { 1, 2, 3, 3 })
+        {
+            c.confereOrdem(i);
+        }
+        Assert.Equal(new object[] { 3, 4, 2 }, new[] { Dado(1, "Option selected"), Dado(1, "Option order"), m.failNumber });
         for (var i = 1; i <= 8; i++)
         {
             c.confereOrdem((i - 1) % 4 + 1);
@@ -51,7 +56,7 @@ public class ChallengeTests : Cena
                 Acerto();
             }
         }
-        Ev("Q0 Fail", "Q0 success");
+        Ev("Q0 Fail", "Q0 Fail", "Q0 success");
     }
 
     [Fact]

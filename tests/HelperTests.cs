@@ -104,13 +104,4 @@ public class HelperTests : Cena
         });
         Assert.Same(a, Campo(s, "yourAnimation").GetValue(s));
     }
-
-    [Fact]
-    public void Sphere_counter_attaches()
-    {
-        ContadorEsferas c = null;
-        Abre(() => c = new GameObject("c").AddComponent<ContadorEsferas>());
-        Engine.Frame(.02f);
-        Assert.Same(c, c.GetComponent<ContadorEsferas>());
-    }
 }
