@@ -23,8 +23,9 @@ public class GameQuizManager : MonoBehaviour {
 		if (instance == null) {
 			instance = this;
 		} else if (instance != this) {
-			// A duplicate destroys itself, but the lines below still run for it in this frame.
+			// A duplicate destroys itself and keeps neither itself nor its board.
 			Destroy (gameObject);
+			return;
 		}
 
 		DontDestroyOnLoad (gameObject);

@@ -6,7 +6,7 @@ using UnityEngine;
 public class InterativaEsferas : MonoBehaviour
 {
     /// <summary>
-    /// Static and never reset here, so the count carries into later loads.
+    /// Static; the seventh sets it back to 0, so the next play starts from 0.
     /// </summary>
     static int contador = 0;
 
@@ -17,6 +17,7 @@ public class InterativaEsferas : MonoBehaviour
         gameObject.SetActive(false);
         if (contador == 7)
         {
+            contador = 0;
             GameQuizManager.instance.GoSuccess();
         }
     }

@@ -9,8 +9,7 @@ using System.Collections.Generic;
 public class InterativaRunningNaru : MonoBehaviour {
 
 	void Start(){
-		// The win fires after ten seconds even if an obstacle was hit, unless the scene change
-		// destroyed this object first.
+		// The win fires after ten seconds unless an obstacle was hit first.
 		Invoke ("salvousteve", 10);
 	}
 
@@ -25,6 +24,7 @@ public class InterativaRunningNaru : MonoBehaviour {
 			
 			Analytics.CustomEvent(this.transform.parent.parent.name + " Fail", eventData);
 
+			CancelInvoke ("salvousteve");
 			GameQuizManager.instance.GoFail();
 		}
 	} 

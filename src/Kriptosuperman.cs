@@ -6,13 +6,14 @@ using UnityEngine;
 public class Kriptosuperman : MonoBehaviour
 {
     /// <summary>
-    /// Static and never reset, so only the first call in the process starts the win timer.
+    /// Static; Start sets it back to 0, so only the first call of each play starts the win timer.
     /// </summary>
     static int contagem = 0;
     bool ganhou = false;
 
     void Start()
     {
+        contagem = 0;
         Invoke("tempoderrota", 6f);
         Invoke("morreu", 5.5f);
     }

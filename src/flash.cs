@@ -12,6 +12,7 @@ public class flash : MonoBehaviour
 
     void Start()
     {
+        contador = 0;
 
         meuAnimator = animacao.GetComponent<Animator>();
         if (perdeu == false)

@@ -8,7 +8,7 @@ public class gohanpoder : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Nothing cancels this timer, so it still fires after a failed hit.
+        // A failed hit cancels this timer.
         Invoke("tempovitoria", 6f);
     }
 
@@ -16,6 +16,7 @@ public class gohanpoder : MonoBehaviour
     {
         if (col.GetComponent<PolygonCollider2D>().tag == "naves")
         {
+            CancelInvoke("tempovitoria");
             GameQuizManager.instance.GoFail();
         }
 

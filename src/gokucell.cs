@@ -9,13 +9,14 @@ public class gokucell : MonoBehaviour
     private Animator meuAnimator;
     public GameObject animacao;
     /// <summary>
-    /// Static counter shared across instances and reloads; only the timeout path resets it.
+    /// Static counter shared across instances; Start and the timeout path reset it.
     /// </summary>
     static int contador = 0;
     private bool perdeu;
 
     void Start()
     {
+        contador = 0;
         
         meuAnimator = animacao.GetComponent<Animator>();
         if (perdeu== false) {

@@ -12,6 +12,7 @@ public class gokusasj : MonoBehaviour
 
     void Start()
     {
+        contador = 0;
 
         meuAnimator = animacao.GetComponent<Animator>();
         if (perdeu == false)
@@ -29,7 +30,7 @@ public class gokusasj : MonoBehaviour
         Debug.Log(perdeu);
 
 
-        // The count is static and never reset here, so a retry starts from the previous total.
+        // The count is static; Start sets it back to 0, so each play starts from 0.
         if (contador == 30)
         {
             meuAnimator.SetTrigger("ssj");

@@ -19,8 +19,7 @@ public class paraquedas : MonoBehaviour
 
 
         meuAnimator1 = animacao1.GetComponent<Animator>();
-        // Fails after 8 seconds unless the object is destroyed first; Destroy cancels pending
-        // Invokes.
+        // Fails after 8 seconds unless a tap or Destroy cancels it first.
         Invoke("gofail", 8);
     }
 
@@ -29,6 +28,7 @@ public class paraquedas : MonoBehaviour
         Debug.Log("kk");
         meuAnimator.SetTrigger("salvou");
         meuAnimator1.SetTrigger("parado");
+        CancelInvoke("gofail");
         // Success waits 2 seconds so the rescue animation can finish.
         Invoke("gosuccess", 2f);
 

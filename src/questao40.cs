@@ -16,6 +16,7 @@ public class questao40 : MonoBehaviour
     {
         if (col.GetComponent<PolygonCollider2D>().tag == "naves")
         {
+            CancelInvoke("tempovitoria");
             GameQuizManager.instance.GoFail();
         }
 

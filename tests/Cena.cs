@@ -29,7 +29,7 @@ public class Cena
         Engine.Frame(.02f);
     }
 
-    // A GameQuizManager with its AudioSource, whose questionBoard (its child) holds n questions
+    // A GameQuizManager with its AudioSource, whose questionBoard (a root) holds n questions
     // built inactive; monta fills Q0. Two frames: the manager shows Q0, whose scripts then start.
     protected void Jogo(Action<GameObject> monta, int n = 2)
     {
@@ -37,7 +37,7 @@ public class Cena
         {
             var g = new GameObject("Manager");
             g.AddComponent<AudioSource>();
-            var board = Filho(g, "Board");
+            var board = new GameObject("Board", typeof(RectTransform));
             for (var i = 0; i < n; i++)
             {
                 Filho(board, "Q" + i).SetActive(false);

@@ -138,39 +138,46 @@ public class ChallengeTests : Cena
         Assert.Equal(eventos, UnityEngine.Analytics.Analytics.Events.Count);
     }
 
+    // A win by touch is followed by no fail, and a fail by touch by no win.
     [Theory]
     [InlineData(typeof(IronManSalva), "", "energia", 24)]
     [InlineData(typeof(papainoel), "energia", "o", 15)]
     [InlineData(typeof(NewBehaviourScript), "", "alvo", 6)]
-    public void A_win_by_touch_ends_the_timeout(Type t, string tag, string nome, float s)
+    [InlineData(typeof(questao40), "naves", "o", 5, 1)]
+    [InlineData(typeof(gohanpoder), "naves", "o", 6, 1)]
+    [InlineData(typeof(InterativaRunningNaru), "Obstaculo", "o", 10, 1)]
+    public void A_result_by_touch_ends_the_timer(Type t, string tag, string nome, float s, int falhas = 0)
     {
         dynamic c = null;
-        Jogo(q => c = Monta(q, t));
+        Jogo(q => c = Monta(Filho(q, "a"), t));
         Toca(c, tag, nome);
-        Acerto();
+        Assert.Equal(falhas == 1, q0.activeSelf);
         Engine.Run(s);
-        Assert.Equal(0, m.failNumber);
+        Assert.Equal((falhas, falhas == 1), (m.failNumber, q0.activeSelf));
     }
 
     [Fact]
     public void Seventh_sphere_wins()
     {
         var e = new InterativaEsferas[7];
-        Jogo(q =>
+        for (var jogada = 0; jogada < 2; jogada++)
         {
-            for (var i = 0; i < 7; i++)
+            Jogo(q =>
             {
-                e[i] = Com<InterativaEsferas>(q);
+                for (var i = 0; i < 7; i++)
+                {
+                    e[i] = Com<InterativaEsferas>(q);
+                }
+            });
+            for (var i = 0; i < 6; i++)
+            {
+                e[i].Contaedeleta();
             }
-        });
-        for (var i = 0; i < 6; i++)
-        {
-            e[i].Contaedeleta();
+            Nada();
+            Assert.False(e[0].gameObject.activeSelf);
+            e[6].Contaedeleta();
+            Acerto();
         }
-        Nada();
-        Assert.False(e[0].gameObject.activeSelf);
-        e[6].Contaedeleta();
-        Acerto();
     }
 
     [Fact]
@@ -362,13 +369,16 @@ public class ChallengeTests : Cena
     public void Kryptonite_tap_wins_three_seconds_later_and_no_fail_follows()
     {
         Kriptosuperman k = null;
-        Jogo(q => k = Com<Kriptosuperman>(q));
-        Engine.Run(1);
-        k.confereOrdem(1);
-        Espera(3);
-        Acerto();
-        Engine.Run(3);
-        Assert.Equal(0, m.failNumber);
+        for (var i = 0; i < 2; i++)
+        {
+            Jogo(q => k = Com<Kriptosuperman>(q));
+            Engine.Run(1);
+            k.confereOrdem(1);
+            Espera(3);
+            Acerto();
+            Engine.Run(3);
+            Assert.Equal(0, m.failNumber);
+        }
     }
 
     [Theory]
@@ -478,12 +488,15 @@ public class ChallengeTests : Cena
         Tap(f, poucos, "confereOrdem");
         Espera(7);
         Erro();
-        Jogo(q => f = Monta(q, t));
-        Tap(f, 25, "confereOrdem");
-        Assert.Equal(new[] { "goFlash" }, A(f.animacao).Triggers);
-        Assert.Equal(t == typeof(flash), f.gameObject.activeSelf);
-        Espera(8);
-        Acerto();
+        for (var i = 0; i < 2; i++)
+        {
+            Jogo(q => f = Monta(q, t));
+            Tap(f, 25, "confereOrdem");
+            Assert.Equal(new[] { "goFlash" }, A(f.animacao).Triggers);
+            Assert.Equal(t == typeof(flash), f.gameObject.activeSelf);
+            Espera(8);
+            Acerto();
+        }
     }
 
     [Fact]
@@ -496,11 +509,14 @@ public class ChallengeTests : Cena
         Assert.Equal(new[] { "perdeu" }, A(g.animacao).Triggers);
         Espera(1.5f);
         Erro();
-        Jogo(q => g = Monta<gokucell>(q));
-        Tap(g, 25, "confereOrdem");
-        Assert.Equal(new[] { "ganhou" }, A(g.animacao).Triggers);
-        Espera(1.5f);
-        Acerto();
+        for (var i = 0; i < 2; i++)
+        {
+            Jogo(q => g = Monta<gokucell>(q));
+            Tap(g, 25, "confereOrdem");
+            Assert.Equal(new[] { "ganhou" }, A(g.animacao).Triggers);
+            Espera(1.5f);
+            Acerto();
+        }
     }
 
     [Fact]
@@ -511,11 +527,14 @@ public class ChallengeTests : Cena
         Espera(9);
         Erro();
         Assert.Equal(new[] { "normal" }, A(g.animacao).Triggers);
-        Jogo(q => g = Monta<gokusasj>(q));
-        Tap(g, 30, "confereOrdem");
-        Assert.Equal(new[] { "ssj" }, A(g.animacao).Triggers);
-        Espera(3);
-        Acerto();
+        for (var i = 0; i < 2; i++)
+        {
+            Jogo(q => g = Monta<gokusasj>(q));
+            Tap(g, 30, "confereOrdem");
+            Assert.Equal(new[] { "ssj" }, A(g.animacao).Triggers);
+            Espera(3);
+            Acerto();
+        }
     }
 
     [Fact]
@@ -536,10 +555,11 @@ public class ChallengeTests : Cena
     }
 
     [Fact]
-    public void Parachute_tap_saves_two_seconds_later()
+    public void Parachute_tap_before_eight_seconds_saves_two_seconds_later()
     {
         paraquedas p = null;
         Jogo(q => p = Monta<paraquedas>(q));
+        Engine.Run(7);
         Tap(p);
         Assert.Equal(new[] { "salvou", "parado" }, A(p.animacao).Triggers.Concat(A(p.animacao1).Triggers));
         Espera(2);

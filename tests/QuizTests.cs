@@ -41,7 +41,7 @@ public class QuizTests : Cena
         Assert.True(m == null && primeiro != null && Engine.ActiveScene == "Game");
         primeiro.gameObject.AddComponent<baseChangeScene>().changeScene("Fail");
         Engine.Frame(.02f);
-        Assert.Equal("Fail", Engine.ActiveScene);
+        Assert.True(Engine.ActiveScene == "Fail" && m.questionBoard == null);
     }
 
     [Fact]

@@ -216,6 +216,12 @@ namespace UnityEngine
             Engine.invokes.Add(new Engine.Invocation { owner = this, method = methodName, due = Engine.now + time });
         }
 
+        // Ends this script's pending Invokes of that method.
+        public void CancelInvoke(string methodName)
+        {
+            Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
+        }
+
         public void StartCoroutine(IEnumerator routine)
         {
             var coroutine = new Engine.Coroutine { owner = this, routine = routine };
