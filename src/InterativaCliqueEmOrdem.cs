@@ -32,7 +32,7 @@ public class InterativaCliqueEmOrdem : MonoBehaviour {
 			if(PlayerPrefs.GetInt (gameObject.name, 0) < 1){
 
 				var eventData = new Dictionary<string, object>();
-				eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+				eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 					
 				Analytics.CustomEvent(gameObject.name + " success", eventData);
 
@@ -44,10 +44,10 @@ public class InterativaCliqueEmOrdem : MonoBehaviour {
 		} else{
 			
 			var eventData = new Dictionary<string, object>();
-			eventData.Add("Option selected", (int) ordem);
-			eventData.Add("Option order", (int) contagem);
+			eventData.Add("Option selected", ordem);
+			eventData.Add("Option order", contagem);
 			// Adds 1 because failNumber only goes up when GoFail runs after this event.
-			eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+			eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 
 			//mando para analytics
 			Analytics.CustomEvent(gameObject.name + " Fail", eventData);

@@ -41,7 +41,7 @@ public class InterativaDragRelacione : MonoBehaviour {
 				if(PlayerPrefs.GetInt (this.transform.parent.parent.name, 0) < 1){
 					//analytics
 					var eventData = new Dictionary<string, object>();
-					eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+					eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 					
 					Analytics.CustomEvent(this.transform.parent.parent.name + " success", eventData);
 
@@ -55,10 +55,10 @@ public class InterativaDragRelacione : MonoBehaviour {
 
 			//mando par analytics
 			var eventData = new Dictionary<string, object>();
-			eventData.Add("Dragged", (string) itselfname);
-			eventData.Add("Into", (string) col.GetComponent<BoxCollider2D> ().name);
+			eventData.Add("Dragged", itselfname);
+			eventData.Add("Into", col.GetComponent<BoxCollider2D> ().name);
 			// Adds 1 because GoFail, called next, increments failNumber.
-			eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+			eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 			Analytics.CustomEvent(this.transform.parent.parent.name + " Fail", eventData);
 

@@ -12,9 +12,9 @@ public class InterativaLabirintoComAnimacao : MonoBehaviour {
 		if(col.GetComponent<PolygonCollider2D> ().tag == "Obstaculo" || col.GetComponent<PolygonCollider2D> ().name == "Animacao") {
 
 			var eventData = new Dictionary<string, object>();
-			eventData.Add("Obstacle hit", (string) col.gameObject.name);
+			eventData.Add("Obstacle hit", col.gameObject.name);
 			// Adds 1 because GoFail, called after this, increments failNumber.
-			eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+			eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 			Analytics.CustomEvent(this.transform.parent.name + " Fail", eventData);
 
@@ -25,7 +25,7 @@ public class InterativaLabirintoComAnimacao : MonoBehaviour {
 			// Success is sent only once per challenge, keyed by the parent's name.
 			if(PlayerPrefs.GetInt (this.transform.parent.name, 0) < 1){
 				var eventData = new Dictionary<string, object>();
-				eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+				eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 				
 				Analytics.CustomEvent(this.transform.parent.name + " success", eventData);
 

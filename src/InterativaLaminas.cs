@@ -25,8 +25,8 @@ public class InterativaLaminas : MonoBehaviour {
 			contador = 0;
 
 			var eventData = new Dictionary<string, object>();
-			eventData.Add("Object missed", (string) this.gameObject.name);
-			eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+			eventData.Add("Object missed", this.gameObject.name);
+			eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 			Analytics.CustomEvent(this.transform.parent.parent.parent.name + " Fail", eventData);
 
@@ -53,7 +53,7 @@ public class InterativaLaminas : MonoBehaviour {
 			if(PlayerPrefs.GetInt (this.transform.parent.parent.parent.name, 0) < 1){
 				//analytics
 				var eventData = new Dictionary<string, object>();
-				eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+				eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 				
 				Analytics.CustomEvent(this.transform.parent.parent.parent.name + " success", eventData);
 

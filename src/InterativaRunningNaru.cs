@@ -19,8 +19,8 @@ public class InterativaRunningNaru : MonoBehaviour {
 		if(col.GetComponent<PolygonCollider2D> ().tag == "Obstaculo") {
 
 			var eventData = new Dictionary<string, object>();
-			eventData.Add("Obstacle hit", (string) col.gameObject.name);
-			eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+			eventData.Add("Obstacle hit", col.gameObject.name);
+			eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 			Analytics.CustomEvent(this.transform.parent.parent.name + " Fail", eventData);
 
@@ -34,7 +34,7 @@ public class InterativaRunningNaru : MonoBehaviour {
 		// Success is sent once per challenge, keyed by the grandparent's name.
 		if (PlayerPrefs.GetInt (this.transform.parent.parent.name, 0) < 1) {
 			var eventData = new Dictionary<string, object> ();
-			eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+			eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 
 			Analytics.CustomEvent(this.transform.parent.parent.name + " success", eventData);
 

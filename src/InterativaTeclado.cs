@@ -32,7 +32,7 @@ public class InterativaTeclado : MonoBehaviour {
 				// Success is sent only on the first win, keyed by this object's name.
 				if(PlayerPrefs.GetInt (gameObject.name, 0) < 1){
 				var eventData = new Dictionary<string, object>();
-				eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+				eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 
 				Analytics.CustomEvent(gameObject.name + " success", eventData);
 
@@ -44,10 +44,10 @@ public class InterativaTeclado : MonoBehaviour {
 			
 				var eventData = new Dictionary<string, object>();
 				// The typed answer is sent together with the correct one.
-				eventData.Add("Answer attempted", (string) meuTexto.text);
-				eventData.Add("Correct answer", (string) palavraChave);
+				eventData.Add("Answer attempted", meuTexto.text);
+				eventData.Add("Correct answer", palavraChave);
 				// Adds 1 because GoFail, which runs next, increments failNumber.
-				eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+				eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 				Analytics.CustomEvent(gameObject.name + " Fail", eventData);
 
@@ -61,7 +61,7 @@ public class InterativaTeclado : MonoBehaviour {
 
 				if(PlayerPrefs.GetInt (gameObject.name, 0) < 1){
 					var eventData = new Dictionary<string, object>();
-					eventData.Add("Fails to go", (int) GameQuizManager.instance.failNumber);
+					eventData.Add("Fails to go", GameQuizManager.instance.failNumber);
 
 					Analytics.CustomEvent(gameObject.name + " success", eventData);
 
@@ -72,10 +72,10 @@ public class InterativaTeclado : MonoBehaviour {
 			} else {
 
 				var eventData = new Dictionary<string, object>();
-				eventData.Add("Answer attempted", (string) meuTexto.text);
-				eventData.Add("Correct answer", (string) palavraChaveEnglish);
+				eventData.Add("Answer attempted", meuTexto.text);
+				eventData.Add("Correct answer", palavraChaveEnglish);
 				// Adds 1 because GoFail, which runs next, increments failNumber.
-				eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+				eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 			
 				Analytics.CustomEvent(gameObject.name + " Fail", eventData);
 

@@ -18,10 +18,10 @@ public class PegadinhaComTutorial : MonoBehaviour {
 		contadorDeErros++;
 
 		var eventData = new Dictionary<string, object>();
-		eventData.Add("Option Selected", (int) option);
-		eventData.Add("Tutorial error count", (int) contadorDeErros);
+		eventData.Add("Option Selected", option);
+		eventData.Add("Tutorial error count", contadorDeErros);
 		// Adds 1 because GoFail, which increments failNumber, runs after this event is sent.
-		eventData.Add("Fail number", (int) (GameQuizManager.instance.failNumber + 1));
+		eventData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
 
 		Analytics.CustomEvent(gameObject.name + " Fail", eventData);
 
