@@ -6,14 +6,9 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-    
     public void OnClick()
     {
-        rx = 74;
-        ry = -15;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(74, -15, 0);
     }
 
  

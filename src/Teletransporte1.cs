@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte1 : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-
     public void OnClick()
     {
-        rx = 100;
-        ry = 83;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(100, 83, 0);
     }
 }

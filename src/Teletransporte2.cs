@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte2 : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-
     public void OnClick()
     {
-        rx = 79;
-        ry = 84;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(79, 84, 0);
     }
 }

@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte3 : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-
     public void OnClick()
     {
-        rx = 101;
-        ry = 104;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(101, 104, 0);
     }
 }

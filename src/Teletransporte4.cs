@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte4 : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-
     public void OnClick()
     {
-        rx = 40.5f;
-        ry = -22.7f;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(40.5f, -22.7f, 0);
     }
 }

@@ -6,13 +6,8 @@ using UnityEngine.UI;
 /// </summary>
 public class Teletransporte5 : MonoBehaviour
 {
-    private float rx;
-    private float ry;
-
     public void OnClick()
     {
-        rx = 87;
-        ry = -14;
-        GetComponent<RectTransform>().localPosition = new Vector3(rx, ry, 0);
+        GetComponent<RectTransform>().localPosition = new Vector3(87, -14, 0);
     }
 }
