@@ -22,7 +22,7 @@ public class InterativaJutso : MonoBehaviour
             itsOk = true;
             Debug.Log("Heureca");
             if (numeroBotao == 6){
-            StartCoroutine(MyMethod());}
+            StartCoroutine(esperaEvaiSuccess());}
         }
         else
         {
@@ -49,7 +49,7 @@ public class InterativaJutso : MonoBehaviour
         }
     }
 
-    IEnumerator MyMethod()
+    IEnumerator esperaEvaiSuccess()
     {
         Debug.Log("Before Waiting 1 seconds");
         yield return new WaitForSeconds(1);

@@ -26,12 +26,12 @@ public class questaotipo4 : MonoBehaviour
         imagemEsconder.SetActive(false);
         imagemMostra.SetActive(true);
         // The coroutine runs on this object; deactivating it before 2 seconds stops the success.
-        StartCoroutine(MyMethod());
+        StartCoroutine(esperaEvaiSuccess());
         
 
     }
 
-    IEnumerator MyMethod()
+    IEnumerator esperaEvaiSuccess()
     {
         yield return new WaitForSeconds(2);
         GameQuizManager.instance.GoSuccess();
