@@ -3,7 +3,7 @@ using UnityEngine.SocialPlatforms;
 
 
 /// <summary>
-/// Same as the maze above, but reads a BoxCollider2D.
+/// Same as InterativaLabirinto, but reads a BoxCollider2D.
 /// </summary>
 public class InterativaLabirinto1 : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col) { 

@@ -26,7 +26,7 @@ public class InterativaMaleta : MonoBehaviour {
 	{
 		 
 
-		// After the first key the count moves on to 1 even when that key fails.
+		// The count moves on to 1, and a wrong first key sets it back to 0.
 		if (contador == 0) {
 			contador = 1;
 			meuTexto.text = tecla;

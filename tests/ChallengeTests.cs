@@ -85,8 +85,8 @@ public class ChallengeTests : Cena
         Ev("Q0 success", "Q0 Fail");
     }
 
-    // Jobs 13, 16, 20, 32, 35 and 42, with the collider fails of 24, 25, 33 and 39: a win by
-    // touch (winName) or by time (wait), then the touch that fails.
+    // The collider challenges: a win by touch (winName) or by time (wait), then the touch that
+    // fails.
     [Theory]
     [InlineData(typeof(InterativaDragRelacione1), "", "outro", "", "alvo", 0, true)]
     [InlineData(typeof(InterativaLabirinto), "Obstaculo", "o", "", "o")]
